@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using DbItems = SysMessagingItems;
+using DbItems = TORTEZA.SysMessagingItems;
 using log4net;
 
 using TORTEZA;
