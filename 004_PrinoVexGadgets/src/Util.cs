@@ -136,8 +136,9 @@ namespace PrinoVex.Gadgets
         }
 
         /// <summary>
-        /// Tells whether the process is listed under the name or has "name.exe" as an argument of
-        /// its command line (/proc/pid/cmdline, where the system has it).
+        /// Tells whether the process is listed under the name or is mono running "name.exe" (an
+        /// argument of its command line, /proc/pid/cmdline, where the system has it). Other
+        /// programs that only name "name.exe", such as a shell that starts it, do not count.
         /// </summary>
         private static bool IsInstance(Process p_objProcess, string p_strName)
         {
@@ -145,7 +146,7 @@ namespace PrinoVex.Gadgets
                 return true;
 
             string strCmdLine = "/proc/" + p_objProcess.Id + "/cmdline";
-            if (!File.Exists(strCmdLine))
+            if (!p_objProcess.ProcessName.StartsWith("mono", StringComparison.OrdinalIgnoreCase) || !File.Exists(strCmdLine))
                 return false;
             foreach (string strArg in File.ReadAllText(strCmdLine).Split('\0'))
             {
