@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using System.Diagnostics;
-using LNReader;
 using NSFMergeApplication;
 using System.Security.AccessControl;
 using System.Security.Principal;
@@ -17,7 +16,6 @@ using System.Configuration;
 using System.Drawing.Imaging;
 using System.Runtime.CompilerServices;
 using System.Security;
-using MailExaminerFileFormats;
 using PrinoVex.Gadgets;
 #endregion
 
@@ -56,25 +54,15 @@ namespace NSFMergeApplication
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove { deleteReplicatedFile -= value; }
         }
-        System.Threading.Thread m_ThreadCheckFileSize;
-
-        INSFReader m_objIReader;
-        GetParams m_objGetParams;
         string m_strDstNSFPath = string.Empty;
-        bool m_IsRepCreating;
         string Ierror = "Error";
         bool m_IsError = false;
-        public delegate void ProgrssChange(int iCount);
         public delegate void ProgressCountFile(int iFileCount);
-        public delegate void DelReplicatedFile(int iPercentage);
-        public CbackCompletedRTF eOngetMsgData;
-        private GetParams obj_param;
         public string m_strSrcNSfPath = string.Empty;
         #endregion
         #region Global variables
         int m_tab_Click = 0;
         public Thread[] arrWorkerThreads;
-        internal BackgroundWorker bgworker;
         private bool IsReplicaCreated = false;
         public string m_strProblemfiles = "";
         public int m_fileindex = 0;
@@ -90,7 +78,7 @@ namespace NSFMergeApplication
         /// greates the object for NSFWriterclass. This object is used for 
         /// merging the selectied NSF Files
         /// </summary>
-        private NsfWriter m_ObjNsfWriter = null;
+        private MergeNSFWriter m_ObjNsfWriter = null;
         /// <summary>
         /// All logging in this form goes to the log4net logger named NSFMergeFile.
         /// </summary>
@@ -358,6 +346,8 @@ namespace NSFMergeApplication
                 // Controls are built only after the licence check passes; a rejected licence
                 // returns before this line.
                 InitializeComponent();
+                m_objMergeNSFClass = new MergeNSFClass();
+                m_ArrDuplicateList = new List<string>();
 
                 string IsRegSearialised = System.Configuration.ConfigurationManager.AppSettings["IsLCReg"];
 

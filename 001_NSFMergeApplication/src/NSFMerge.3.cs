@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using PrinoVex.Gadgets;
-using PrinoVex.MergeNSF;
 
 namespace NSFMergeApplication
 {

@@ -13,7 +13,6 @@ using log4net.Config;
 using System.Security;
 using System.Security.Permissions;
 using PrinoVex.Gadgets;
-using PrinoVex.MailExaminerCommon;
 using log4net.Repository.Hierarchy;
 
 namespace NSFMergeApplication

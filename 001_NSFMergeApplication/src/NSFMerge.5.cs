@@ -14,9 +14,7 @@ using TORTEZA.MailExaminerCommon;
 using Domino;
 using System.Runtime.InteropServices;
 using System.Collections;
-using SystemWrapper;
 using System.Security.Cryptography;
-using TORTEZA.ReaderBase;
 using PrinoVex.Gadgets;
 using log4net;
 using log4net.Config;
@@ -25,46 +23,6 @@ namespace NSFMergeApplication
 {
     public partial class NSFMerge : Form
     {
-        public CheckBox chkRemoveDup;
-        public ListView lstVW_NSF;
-        public RadioButton JoinRbtn;
-        public RadioButton MergeRbtn;
-        public TreeView tvwMergeNSF;
-        public ProgressBar pbrCurrNSFStatus;
-        private RichTextBox richTextBoxdupCSVPath;
-        public Label lblDuplicateCSVPath;
-        public ProgressBar pbrTotalStatus;
-        public Label lblCurrNSFStatus;
-        public Label lblTotalStatus;
-        private IReader2 m_objIReader;
-        private ScanParams m_objGetParams;
-        private string m_strDstNSFPath;
-        public bool m_IsError;
-        public CreateParam obj_param;
-        private string m_strSrcNSfPath;
-        private string m_strProblemfiles = "";
-        public int m_fileindex = 0;
-        /// <summary>
-        /// These counters are static and shared by all instances of the form.
-        /// </summary>
-        public static int m_TotalMails = 0;
-        public static int m_duplicateCnt = 0;
-        public static StreamWriter strmwrFile;
-        public static StreamWriter strmwrErrorfile;
-        public  bool m_IsComplete;
-        private string m_strDupCSV = "";
-        private static int m_executedfileCnt = 0;
-        private static int m_totalStatusLimit;
-        private MergeNSFWriter m_ObjNsfWriter;
-        private ILog m_objLogFile;
-        private ArrayList m_ArrListSelectedNSFFiles;
-        private List<string> m_ArrDuplicateList;
-        private static NotesSession m_objLotusNotesSession = null;
-        private static NotesDatabase m_objNotesDBDst = null;
-        private static NotesDatabase m_objNotesDBsrc = null;
-        private ProgrssChange ProgressHandler;
-        private ProgrssChange EachFileProgressHandler;
-
         /// <summary>
         /// Runs the whole join or merge on the UI thread, one source file at a time, each scanned
         /// on its own BackgroundWorker. After the loop it shows the summary and releases the Notes

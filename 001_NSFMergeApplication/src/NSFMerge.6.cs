@@ -12,7 +12,6 @@ using SysFramework.Tools;
 using TORTEZA.Reader;
 using TORTEZA.Reader.Reader2;
 using TORTEZA.SysMessagingItems;
-using PrinoVex.NSFMerge;
 using NSFMergeApplication.Properties;
 using System.Reflection;
 using log4net;
@@ -493,6 +492,26 @@ namespace NSFMergeApplication
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void p_IReaderObj_eGetMail(object p_obj)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void p_IReaderObj_eventCalendarFound(object p_obj)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void p_IReaderObj_eventContactFound(object p_obj)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void p_IReaderObj_eventNoteFound(object p_obj)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void p_IReaderObj_eventTaskFound(object p_obj)
         {
         }
 

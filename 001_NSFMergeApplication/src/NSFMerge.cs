@@ -15,15 +15,6 @@ using Domino;
 using TORTEZA.Reader.Reader2;
 //to use mailexaminer objects
 using TORTEZA.MailExaminerCommon;
-//to use ssfolder object
-using TORTEZA.MailExaminer.SysCollectionFolders;
-using TORTEZA.MailExaminer.SysFolder;
-
-using TORTEZA.Reader.MessageItem;
-
-using TORTEZA.MailExaminer.SysUtil;
-
-using TORTEZA.MailExaminer.SysMessagingMimeMessages;
 
 namespace NSFMergeApplication
 
@@ -80,17 +71,9 @@ namespace NSFMergeApplication
 
         private IReader2  m_objIReader;
         private ScanParams m_objGetParams;
-        private string m_strDstNSFPath;
         private bool m_IsRepCreating;
-        private string Ierror ;
-        public bool m_IsError;
         public CreateParam obj_param;
-        private string m_strSrcNSfPath;
-        public int m_tab_Click;
         private System.ComponentModel.BackgroundWorker bgworker;
-        private bool IsReplicaCreated;
-        private string m_strProblemfiles;
-        public int m_fileindex;
         /// <summary>
         /// These counters are static: every instance of the form shares one value, and a count
         /// keeps its last value into the next merge unless code assigns it again.
@@ -105,31 +88,20 @@ namespace NSFMergeApplication
         /// </summary>
         public static StreamWriter strmwrFile;
         public static StreamWriter strmwrErrorfile;
-        public ArrayList FileNameList;
-        private string m_UpdatedName;
-        private string m_strSourceFilePath;
-        public bool m_IsComplete;
-        private string m_strnsfFileName;
-        private string strIsFullVErsion;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
-        private string m_strDupCSV;
         /// <summary>
         /// Private static, so its value is also carried from one run to the next rather than
         /// starting at zero for each new form.
         /// </summary>
         private static int m_executedfileCnt = 0;
-        private string m_strErrorFileCSV;
         public string m_strnwNSFUsername;
         /// <summary>
         /// Static too, so the limit set for one run remains in place for any later run that does
         /// not set it again.
         /// </summary>
         private static int m_totalStatusLimit;
-        private MergeNSFWriter m_ObjNsfWriter;
-        private log4net.ILog m_objLogFile;
-        private ArrayList m_ArrListSelectedNSFFiles;
         /// <summary>
         /// Static like the writers above, so it is one writer for all instances and it is not
         /// released along with the form.
@@ -138,7 +110,6 @@ namespace NSFMergeApplication
         private bool m_ISExcludeDelITems;
         private MergeNSFClass m_objMergeNSFClass;
         private List<string> m_ArrDuplicateList;
-        public bool m_bIsDemoVer;
         /// <summary>
         /// The Notes session and both databases are static COM objects, so every instance of the
         /// form uses the same source and destination handles.
@@ -215,10 +186,6 @@ namespace NSFMergeApplication
         public ProgressBar pbrTotalStatus;
         public Label lblCurrNSFStatus;
         public Label lblTotalStatus;
-
-        DelReplicatedFile deleteReplicatedFile;
-        ProgrssChange EachFileProgressHandler;
-        ProgrssChange ProgressHandler;
 
         /// <summary>
         /// Blocks inlining, so Dispose always runs as its own stack frame and appears under its own
