@@ -26,7 +26,11 @@ namespace NSFMergeApplication
                     Application.EnableVisualStyles();
                     // Must be called before any window is created.
                     Application.SetCompatibleTextRenderingDefault(false);
-                    Application.Run(new NSFMerge(Nsfpath.ToString(), DestPath.ToString()));
+                    NSFMerge objNSFMerge = new NSFMerge(Nsfpath.ToString(), DestPath.ToString());
+                    // A rejected licence closes, and so disposes, the form in its constructor:
+                    // then there is no window to run.
+                    if (!objNSFMerge.IsDisposed)
+                        Application.Run(objNSFMerge);
                 }
             }
         }
