@@ -339,6 +339,123 @@ namespace NSFMergeApplication.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string String_AboutUsCurrentVersion {
+            get {
+                return ResourceManager.GetString("String_AboutUsCurrentVersion", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string String_AboutUsString {
+            get {
+                return ResourceManager.GetString("String_AboutUsString", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string String_ApplicationName {
+            get {
+                return ResourceManager.GetString("String_ApplicationName", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string String_BuyProductNsfMerge {
+            get {
+                return ResourceManager.GetString("String_BuyProductNsfMerge", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string String_HelpPath {
+            get {
+                return ResourceManager.GetString("String_HelpPath", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string String_NeedHelpProductRemoViewEmail {
+            get {
+                return ResourceManager.GetString("String_NeedHelpProductRemoViewEmail", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string String_QuarenorHomePage {
+            get {
+                return ResourceManager.GetString("String_QuarenorHomePage", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string String_RadBtnMerge {
+            get {
+                return ResourceManager.GetString("String_RadBtnMerge", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string String_RedirectURL {
+            get {
+                return ResourceManager.GetString("String_RedirectURL", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string String_Success {
+            get {
+                return ResourceManager.GetString("String_Success", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string String_SupportToProductNsfMerge {
+            get {
+                return ResourceManager.GetString("String_SupportToProductNsfMerge", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string String_TaskProgressJoin {
+            get {
+                return ResourceManager.GetString("String_TaskProgressJoin", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string String_TaskProgressMerge {
+            get {
+                return ResourceManager.GetString("String_TaskProgressMerge", resourceCulture);
+            }
+        }
     }
 }
 
