@@ -18,9 +18,10 @@ namespace Tests
         /// Runs p_action on the calling thread; while it runs, each modal form that opens (an alert, a
         /// dialog) is answered: its texts (the form's Text and the Text of every control in it, recursively)
         /// are recorded, then the button whose Text equals p_strButton is clicked (PerformClick); a modal form
-        /// without such a button is closed. Returns the recorded texts of each answered form, one string per form.
+        /// without such a button is closed. p_objPrepare, where given, first fills in the form (a file name, a
+        /// folder). Returns the recorded texts of each answered form, one string per form.
         /// </summary>
-        public static List<string> Run(Action p_action, string p_strButton)
+        public static List<string> Run(Action p_action, string p_strButton, Action<Form> p_objPrepare = null)
         {
             List<string> lstTexts = new List<string>();
             HashSet<Form> setAnswered = new HashSet<Form>();
@@ -35,6 +36,8 @@ namespace Tests
                     if (!setAnswered.Add(frmModal))
                         continue;
                     lstTexts.Add(string.Join("\n", new[] { frmModal.Text }.Concat(GetControls(frmModal).Select(c => c.Text))));
+                    if (p_objPrepare != null)
+                        p_objPrepare(frmModal);
                     Button btnAnswer = GetControls(frmModal).OfType<Button>().FirstOrDefault(b => b.Text == p_strButton);
                     if (btnAnswer != null)
                         btnAnswer.PerformClick();
@@ -58,7 +61,7 @@ namespace Tests
         /// <summary>
         /// Every control in the parent, recursively.
         /// </summary>
-        private static IEnumerable<Control> GetControls(Control p_objParent)
+        internal static IEnumerable<Control> GetControls(Control p_objParent)
         {
             foreach (Control objChild in p_objParent.Controls)
             {
