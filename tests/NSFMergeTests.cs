@@ -115,9 +115,17 @@ namespace Tests
             frmMerge.Removebtn.PerformClick();
             Assert.Equal(new[] { strAnn, strCarl }, ListedFiles(frmMerge));
 
+            DialogCloser.Run(() => frmMerge.Browsebtn.PerformClick(), "Cancel");
+            Assert.False(frmMerge.btnMergeNSF.Enabled);
             Browse(frmMerge, m_strTemp);
             Assert.Equal(m_strTemp, frmMerge.txtDestNSFPath.Text);
             Assert.True(frmMerge.btnMergeNSF.Enabled);
+
+            frmMerge.lstVW_NSF.Items.RemoveAt(1);
+            lstTexts = DialogCloser.Run(() => frmMerge.btnMergeNSF.PerformClick(), "OK");
+            Assert.Contains("Please Select atleast Two NSF files", Assert.Single(lstTexts));
+            Assert.True(frmMerge.Addbtn.Enabled && frmMerge.AddFolderbtn.Enabled && frmMerge.Removebtn.Enabled && frmMerge.btnMergeNSF.Enabled && frmMerge.groupBox1.Enabled && frmMerge.groupBox2.Enabled);
+            Assert.False(Directory.Exists(Path.Combine(m_strTemp, "NSFJoin")));
         }
 
         [Fact]
@@ -128,10 +136,12 @@ namespace Tests
             string strBob = WriteDatabase(m_strTemp, "bob", "($Inbox)|Lunch|Noon");
             string strBroken = Path.Combine(m_strTemp, "broken.nsf");
             File.WriteAllText(strBroken, "not a Notes database");
+            Directory.CreateDirectory(Path.Combine(m_strTemp, "NSFJoin"));
 
             List<string> lstTexts = RunJob(frmMerge, strAnn, strBob, strBroken);
 
-            NotesDatabase objJoined = OpenDatabase(Path.Combine(m_strTemp, "NSFJoin", "LotusTools.nsf"));
+            Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(m_strTemp, "NSFJoin")));
+            NotesDatabase objJoined = OpenDatabase(Path.Combine(m_strTemp, "NSFJoin_1", "LotusTools.nsf"));
             Assert.Equal(1, objJoined.GetView("ann\\Inbox").AllEntries.Count);
             Assert.Equal(1, objJoined.GetView("ann\\Sent Items").AllEntries.Count);
             Assert.Equal(1, objJoined.GetView("ann\\Projects\\Alpha").AllEntries.Count);
@@ -140,7 +150,7 @@ namespace Tests
             Assert.Equal("LotusTools.Nsf", objRoot.Text);
             Assert.Equal(new[] { "ann", "bob", "broken" }, objRoot.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal(new[] { "Inbox[1]", "Sent Items[1]" }, objRoot.Nodes[0].Nodes.Cast<TreeNode>().Take(2).Select(n => n.Text));
-            Assert.Contains("broken.nsf", File.ReadAllText(Path.Combine(m_strTemp, "NSFJoin", "Error NSF.csv")));
+            Assert.Contains("broken.nsf", File.ReadAllText(Path.Combine(m_strTemp, "NSFJoin_1", "Error NSF.csv")));
             Assert.Equal(CommonStrings.CompleteProblemFiles, frmMerge.dgv_NSFMerge.Rows[2].Cells[4].Value);
             Assert.Contains(lstTexts, t => t.Contains(CommonStrings.Complete));
         }

@@ -44,7 +44,8 @@ namespace NSFMergeApplication
         {
             try
             {
-                btnMergeNSF.Enabled = true;
+                // Merge needs a destination, so a cancelled dialog leaves it off until one is set.
+                btnMergeNSF.Enabled = txtDestNSFPath.Text != "";
                 openFolderBrowser.ShowNewFolderButton = true;
                 DialogResult folderResult = openFolderBrowser.ShowDialog();
                 // Cancelling leaves the destination text unchanged.
@@ -345,9 +346,9 @@ namespace NSFMergeApplication
                         try
                         {
                             // Both CSV paths start on the error file. m_strDupCSV gets its own
-                            // file only when duplicate removal is on. The writer appends, so an
-                            // existing file gains another header row.
-                            m_strErrorFileCSV = m_strDupCSV = ISValideFilePath(txtDestNSFPath.Text + "//" + choiceSelected + "//" + "Error NSF.csv");
+                            // file only when duplicate removal is on. Both go in this run's new
+                            // folder.
+                            m_strErrorFileCSV = m_strDupCSV = ISValideFilePath(m_strDstNSFPath + "//" + "Error NSF.csv");
                             strmwrErrorfile = new StreamWriter(m_strErrorFileCSV, true);
                             strmwrErrorfile.WriteLine("Database Name" + "," + "Created On" + "," + "Size In MB" + "," + "View" + "," + "Reason of Error");
                         }
@@ -401,7 +402,7 @@ namespace NSFMergeApplication
                         {
                             try
                             {
-                                m_strDupCSV = ISValideFilePath(txtDestNSFPath.Text + "//" + choiceSelected + "//" + "Duplicate NSF" + ".csv");
+                                m_strDupCSV = ISValideFilePath(m_strDstNSFPath + "//" + "Duplicate NSF" + ".csv");
                                 strmwrFile = new StreamWriter(m_strDupCSV, true);
                                 strmwrFile.WriteLine("NSF Folder name");
                             }
@@ -463,6 +464,14 @@ namespace NSFMergeApplication
                     }
                     else
                     {
+                        // Nothing is merged: the controls come back and this run's empty folder goes.
+                        Addbtn.Enabled = true;
+                        Removebtn.Enabled = lstVW_NSF.Items.Count > 0;
+                        AddFolderbtn.Enabled = true;
+                        btnMergeNSF.Enabled = true;
+                        groupBox1.Enabled = true;
+                        groupBox2.Enabled = true;
+                        Directory.Delete(m_strDstNSFPath);
                         m_tab_Click = 0;
                         tabMergeNSF.SelectTab(0);
                         tabMergeNSF.TabPages[0].Show();
