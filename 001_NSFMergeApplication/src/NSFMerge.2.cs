@@ -259,7 +259,7 @@ namespace NSFMergeApplication
                         // The marker is created whether or not registration succeeded, so a failed
                         // attempt is not repeated on the next start. If the Repository folder is
                         // missing, this throws and is logged instead.
-                        objFile.Create();
+                        objFile.Create().Close();
                     }
                     else
                     {
@@ -674,10 +674,9 @@ namespace NSFMergeApplication
                 if (Foldername == "") return;
                 getFilesFromDir(Foldername);
                 if (lstVW_NSF.Items.Count > 0)
-                {
                     Removebtn.Enabled = true;
+                if (lstVW_NSF.Items.Count >= 2)
                     Browsebtn.Enabled = true;
-                }
             }
             catch (Exception ex)
             {

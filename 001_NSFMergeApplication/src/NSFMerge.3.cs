@@ -119,8 +119,8 @@ namespace NSFMergeApplication
                         FileInfo FI = new FileInfo(p_NSFFileName);
                         lock (FI)
                         {
-                            System.Runtime.InteropServices.Marshal.AllocCoTaskMem(Convert.ToInt32(FI.Length / 1024 / 1024));
-                            m_objNotesDBDst = f_objNotesDBSrc.CreateFromTemplate("", p_NSFPath, true, 0);
+                            System.Runtime.InteropServices.Marshal.FreeCoTaskMem(System.Runtime.InteropServices.Marshal.AllocCoTaskMem(Convert.ToInt32(FI.Length / 1024 / 1024)));
+                            m_objNotesDBDst = f_objNotesDBSrc.CreateFromTemplate("", m_strDstNSFPath, true, 0);
                         }
                         m_objNotesDBDst.Title = "LotusTools";
                     }

@@ -76,7 +76,7 @@ namespace NSFMergeApplication
                             }
 
                             if (objElement != null)
-                                if (objElement.IsFolder)
+                                if (objElement.IsFolder && !objElement.Name.StartsWith(Strings.StringLookup.epFgFqoyE(14006)))
                                 {
                                     // Contains keeps each name once, so a folder matched by more
                                     // than one rule is counted only once.
@@ -102,6 +102,11 @@ namespace NSFMergeApplication
                         {
                             m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(14014) + ex.Message);
                             m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(8186) + ex.StackTrace);
+                        }
+                        if (objElement != null)
+                        {
+                            Marshal.ReleaseComObject(objElement);
+                            objElement = null;
                         }
                     }
                 }
@@ -168,6 +173,11 @@ namespace NSFMergeApplication
                     // found. The progress therefore still reaches the last step.
                     UpdateGridViewForfstFile(foldercount, nCount, disp_fldercount, folderlist.Count, p_name, 0, Strings.StringLookup.epFgFqoyE(14632));
                     Application.DoEvents();
+                    if (objView != null)
+                    {
+                        Marshal.ReleaseComObject(objView);
+                        objView = null;
+                    }
                 }
 
                 // If any view failed to count, the running total is replaced by the entry count of
@@ -207,8 +217,8 @@ namespace NSFMergeApplication
                 if (objDB != null)
                     Marshal.ReleaseComObject(objDB);
                 objDB = null;
-                // Only the last view and element assigned are still referenced here. Earlier ones
-                // were overwritten without being released.
+                // Each folder's view and element are released in their loops, so only a view
+                // still held here (the one read after the loop) is left to release.
                 if (objView != null)
                 {
                     Marshal.ReleaseComObject(objView);

@@ -233,8 +233,7 @@ namespace NSFMergeApplication
                                 pbrTotalStatus.Value = 100;
                             }
                             // With duplicate removal, the progress bars are swapped for the
-                            // duplicates CSV path. The duplicates writer is flushed and closed
-                            // only on this path.
+                            // duplicates CSV path.
                             if (chkRemoveDup.Checked == true)
                             {
                                 pbrCurrNSFStatus.Value = 100;
@@ -283,10 +282,15 @@ namespace NSFMergeApplication
             }
             finally
             {
-                // The error list is closed in finally, so it is closed even when the loop throws.
+                // The error and duplicate lists are closed in finally, so they are closed even when
+                // the loop throws or the run ends without the summary.
                 if (strmwrErrorfile != null)
                 {
                     strmwrErrorfile.Close();
+                }
+                if (strmwrFile != null)
+                {
+                    strmwrFile.Close();
                 }
 
 
@@ -594,12 +598,8 @@ namespace NSFMergeApplication
                 // Set in finally so the wait loop in Scan always ends, even if the scan threw or
                 // the error file write failed.
                 m_IsComplete = true;
-                if (m_fileindex == m_ArrDuplicateList.Count)
+                if (m_fileindex == m_ArrListSelectedNSFFiles.Count)
                 {
-                    if (Thread.CurrentThread.IsAlive)
-                    {
-                        Thread.CurrentThread.Abort();
-                    }
                     m_IsComplete = true;
                     m_objLogFile.Debug("Merge process for User selected File End");
                 }
@@ -615,7 +615,7 @@ namespace NSFMergeApplication
                 if (value < 0)
                     value = 0;
                 
-                int iVal = pbrCurrNSFStatus.Value = value;
+                int iVal = value;
                 if (iVal >= 100)
                 {
                     pbrCurrNSFStatus.Value = 100;

@@ -398,13 +398,14 @@ namespace NSFMergeApplication
             }
             catch (Exception ex)
             {
+                Ierror = ex.Message;
                 m_objLogFile.Error("In NsfMerge p_IReaderObj_eGetFolder_a: Exception " + ex.Message);
                 m_objLogFile.Error("Stack Trace   :" + ex.StackTrace);
             }
 
-            // This runs even when the write above threw. A 0 return means Ierror held the success
-            // string. Any other value returns 1 and resets Ierror, so the next folder starts from
-            // success.
+            // This runs even when the write above threw, which leaves the exception's message in
+            // Ierror. A 0 return means Ierror held the success string. Any other value returns 1
+            // and resets Ierror, so the next folder starts from success.
             try
             {
                 if (Ierror == Resources.String_Success)
