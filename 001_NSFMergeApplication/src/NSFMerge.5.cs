@@ -110,8 +110,10 @@ namespace NSFMergeApplication
                             // each.
                             objbgworker.DoWork += new DoWorkEventHandler(objbgworker_DoWork);
                             Application.DoEvents();
-                            objbgworker.RunWorkerAsync();
+                            // Cleared before the worker starts, so a worker that ends at once is
+                            // still seen by the loop below.
                             m_IsComplete = false;
+                            objbgworker.RunWorkerAsync();
                             // This loop keeps pumping messages while the worker runs. That lets
                             // the worker's Invoke calls (see m_ObjNsfWriter_eGetFolder) run here.
                             // Without DoEvents the UI thread would not process them and the worker
