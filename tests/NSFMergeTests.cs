@@ -533,7 +533,7 @@ namespace Tests
         /// </summary>
         private Process StartProgramCopy(string p_strIsLCReg)
         {
-            string strBuilt = RepoPath("001_NSFMergeApplication", "bin", "Debug", "net48");
+            string strBuilt = RepoPath("NSFMergeApplication", "bin", "Debug", "net48");
             string strProgramDir = Path.Combine(m_strTemp, "program");
             Directory.CreateDirectory(Path.Combine(strProgramDir, "Repository"));
             foreach (string strFile in Directory.GetFiles(strBuilt))
