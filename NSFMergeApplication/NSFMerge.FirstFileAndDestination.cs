@@ -43,19 +43,19 @@ namespace NSFMergeApplication
                     ObjectCollection = objDB.Views as object[];
                 }
 
-                folderlist.Add(Strings.StringLookup.epFgFqoyE(13746));
-                folderlist.Add(Strings.StringLookup.epFgFqoyE(13764));
-                folderlist.Add(Strings.StringLookup.epFgFqoyE(13784));
-                folderlist.Add(Strings.StringLookup.epFgFqoyE(13808));
-                folderlist.Add(Strings.StringLookup.epFgFqoyE(13834));
-                folderlist.Add(Strings.StringLookup.epFgFqoyE(13856));
-                folderlist.Add(Strings.StringLookup.epFgFqoyE(13882));
-                folderlist.Add(Strings.StringLookup.epFgFqoyE(13904));
+                folderlist.Add(Strings.StringLookup.Get(13746));
+                folderlist.Add(Strings.StringLookup.Get(13764));
+                folderlist.Add(Strings.StringLookup.Get(13784));
+                folderlist.Add(Strings.StringLookup.Get(13808));
+                folderlist.Add(Strings.StringLookup.Get(13834));
+                folderlist.Add(Strings.StringLookup.Get(13856));
+                folderlist.Add(Strings.StringLookup.Get(13882));
+                folderlist.Add(Strings.StringLookup.Get(13904));
                 // This entry is counted only when duplicates are kept. The loop below reads it
                 // through a different view name.
                 if (!chkRemoveDup.Checked)
                 {
-                    folderlist.Add(Strings.StringLookup.epFgFqoyE(13922));
+                    folderlist.Add(Strings.StringLookup.Get(13922));
                 }
 
                 if (ObjectCollection != null)
@@ -67,7 +67,7 @@ namespace NSFMergeApplication
                             objElement = element as NotesView;
                             // An element that is not a NotesView makes this line throw. The catch
                             // below logs it and moves on to the next element.
-                            if (objElement.Name == Strings.StringLookup.epFgFqoyE(13942) || objElement.Name == Strings.StringLookup.epFgFqoyE(13980))
+                            if (objElement.Name == Strings.StringLookup.Get(13942) || objElement.Name == Strings.StringLookup.Get(13980))
                             {
                                 if (!folderlist.Contains(objElement.Name))
                                 {
@@ -76,7 +76,7 @@ namespace NSFMergeApplication
                             }
 
                             if (objElement != null)
-                                if (objElement.IsFolder && !objElement.Name.StartsWith(Strings.StringLookup.epFgFqoyE(14006)))
+                                if (objElement.IsFolder && !objElement.Name.StartsWith(Strings.StringLookup.Get(14006)))
                                 {
                                     // Contains keeps each name once, so a folder matched by more
                                     // than one rule is counted only once.
@@ -89,7 +89,7 @@ namespace NSFMergeApplication
                             if (objElement != null)
                                 if (objElement.IsFolder)
                                 {
-                                    if (!objElement.Name.StartsWith(Strings.StringLookup.epFgFqoyE(14006)))
+                                    if (!objElement.Name.StartsWith(Strings.StringLookup.Get(14006)))
                                     {
                                         if (!folderlist.Contains(objElement.Name))
                                         {
@@ -100,8 +100,8 @@ namespace NSFMergeApplication
                         }
                         catch (Exception ex)
                         {
-                            m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(14014) + ex.Message);
-                            m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(8186) + ex.StackTrace);
+                            m_objLogFile.Error(Strings.StringLookup.Get(14014) + ex.Message);
+                            m_objLogFile.Error(Strings.StringLookup.Get(8186) + ex.StackTrace);
                         }
                         if (objElement != null)
                         {
@@ -121,24 +121,24 @@ namespace NSFMergeApplication
                 int disp_fldercount = 0;
                 string p_name = Path.GetFileName(m_strDstNSFPath);
                 Application.DoEvents();
-                folderlist.Remove(Strings.StringLookup.epFgFqoyE(14134));
-                folderlist.Remove(Strings.StringLookup.epFgFqoyE(14150));
-                folderlist.Remove(Strings.StringLookup.epFgFqoyE(14168));
-                folderlist.Remove(Strings.StringLookup.epFgFqoyE(14188));
-                folderlist.Remove(Strings.StringLookup.epFgFqoyE(14204));
-                folderlist.Remove(Strings.StringLookup.epFgFqoyE(14226));
-                folderlist.Remove(Strings.StringLookup.epFgFqoyE(14264));
-                folderlist.Remove(Strings.StringLookup.epFgFqoyE(14310));
+                folderlist.Remove(Strings.StringLookup.Get(14134));
+                folderlist.Remove(Strings.StringLookup.Get(14150));
+                folderlist.Remove(Strings.StringLookup.Get(14168));
+                folderlist.Remove(Strings.StringLookup.Get(14188));
+                folderlist.Remove(Strings.StringLookup.Get(14204));
+                folderlist.Remove(Strings.StringLookup.Get(14226));
+                folderlist.Remove(Strings.StringLookup.Get(14264));
+                folderlist.Remove(Strings.StringLookup.Get(14310));
                 
                 // When both of these names are present, only the one looked up with 13980 is kept.
-                if (folderlist.Contains(Strings.StringLookup.epFgFqoyE(13980)) && folderlist.Contains(Strings.StringLookup.epFgFqoyE(13882)))
+                if (folderlist.Contains(Strings.StringLookup.Get(13980)) && folderlist.Contains(Strings.StringLookup.Get(13882)))
                 {
-                    folderlist.Remove(Strings.StringLookup.epFgFqoyE(13882));
+                    folderlist.Remove(Strings.StringLookup.Get(13882));
                 }
 
                 nCount = 0;
                 int errorView = 0;
-                m_objLogFile.Debug(Strings.StringLookup.epFgFqoyE(14350) + folderlist.Count);
+                m_objLogFile.Debug(Strings.StringLookup.Get(14350) + folderlist.Count);
 
                 foreach (string folder in folderlist)
                 {
@@ -146,8 +146,8 @@ namespace NSFMergeApplication
 
                     // This list entry is not a view name itself, so it is read through another
                     // view.
-                    if (folder == Strings.StringLookup.epFgFqoyE(13922))
-                        objView = objDB.GetView(Strings.StringLookup.epFgFqoyE(14382));
+                    if (folder == Strings.StringLookup.Get(13922))
+                        objView = objDB.GetView(Strings.StringLookup.Get(14382));
                     else
                         objView = objDB.GetView(folder);
 
@@ -156,22 +156,22 @@ namespace NSFMergeApplication
                         try
                         {
                             bool ispvt = objView.IsPrivate;
-                            m_objLogFile.Debug(Strings.StringLookup.epFgFqoyE(14414) + ispvt.ToString());
+                            m_objLogFile.Debug(Strings.StringLookup.Get(14414) + ispvt.ToString());
                             // This total runs across folders, so each grid update shows the sum so
                             // far, not the count for one folder.
                             nCount = nCount + objView.AllEntries.Count;
-                            m_objLogFile.Debug(Strings.StringLookup.epFgFqoyE(14482) + objView.Name + Strings.StringLookup.epFgFqoyE(14516) + objView.AllEntries.Count + Strings.StringLookup.epFgFqoyE(14526));
+                            m_objLogFile.Debug(Strings.StringLookup.Get(14482) + objView.Name + Strings.StringLookup.Get(14516) + objView.AllEntries.Count + Strings.StringLookup.Get(14526));
                         }
                         catch (Exception ex)
                         {
                             errorView++;
-                            m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(14534) + ex.Message);
-                            m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(8186) + ex.StackTrace);
+                            m_objLogFile.Error(Strings.StringLookup.Get(14534) + ex.Message);
+                            m_objLogFile.Error(Strings.StringLookup.Get(8186) + ex.StackTrace);
                         }
                     }
                     // This is called once per list entry, including entries whose view was not
                     // found. The progress therefore still reaches the last step.
-                    UpdateGridViewForfstFile(foldercount, nCount, disp_fldercount, folderlist.Count, p_name, 0, Strings.StringLookup.epFgFqoyE(14632));
+                    UpdateGridViewForfstFile(foldercount, nCount, disp_fldercount, folderlist.Count, p_name, 0, Strings.StringLookup.Get(14632));
                     Application.DoEvents();
                     if (objView != null)
                     {
@@ -185,35 +185,35 @@ namespace NSFMergeApplication
                 // the running total is used instead. If the view is missing, the grid shows 0.
                 if (objDB != null && errorView >= 1)
                 {
-                    objView = objDB.GetView(Strings.StringLookup.epFgFqoyE(14134));
+                    objView = objDB.GetView(Strings.StringLookup.Get(14134));
                     int cnt = 0;
                     if (objView != null)
                     {
                         try
                         {
                             cnt = objView.AllEntries.Count;
-                            m_objLogFile.Debug(Strings.StringLookup.epFgFqoyE(14656) + cnt);
+                            m_objLogFile.Debug(Strings.StringLookup.Get(14656) + cnt);
                         }
                         catch (Exception)
                         {
                             cnt = nCount;
                         }
                     }
-                    UpdateGridViewForfstFile(foldercount, cnt, disp_fldercount, folderlist.Count, p_name, 0, Strings.StringLookup.epFgFqoyE(14632));
+                    UpdateGridViewForfstFile(foldercount, cnt, disp_fldercount, folderlist.Count, p_name, 0, Strings.StringLookup.Get(14632));
                 }
                 // Row 0 is assumed to be the first file's row, which initgridForFstFile adds.
-                dgv_NSFMerge.Rows[0].Cells[4].Value = Strings.StringLookup.epFgFqoyE(14706);
+                dgv_NSFMerge.Rows[0].Cells[4].Value = Strings.StringLookup.Get(14706);
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(14728) + ex.Message);
-                m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(8186) + ex.StackTrace);
+                m_objLogFile.Error(Strings.StringLookup.Get(14728) + ex.Message);
+                m_objLogFile.Error(Strings.StringLookup.Get(8186) + ex.StackTrace);
             }
             finally
             {
                 // This runs on every path, so the total reached so far is logged even after a
                 // failure.
-                m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(14802) + nCount + Strings.StringLookup.epFgFqoyE(14526));
+                m_objLogFile.Error(Strings.StringLookup.Get(14802) + nCount + Strings.StringLookup.Get(14526));
                 if (objDB != null)
                     Marshal.ReleaseComObject(objDB);
                 objDB = null;
@@ -248,13 +248,13 @@ namespace NSFMergeApplication
                 // Duplicates and entries start at 0 until ReadFirstFile updates this row.
                 dgv_NSFMerge.Rows[count].Cells[2].Value = 0;
                 dgv_NSFMerge.Rows[count].Cells[3].Value = 0;
-                dgv_NSFMerge.Rows[count].Cells[4].Value = Strings.StringLookup.epFgFqoyE(14632);
+                dgv_NSFMerge.Rows[count].Cells[4].Value = Strings.StringLookup.Get(14632);
                 
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(14834) + ex.Message);
-                m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(8186) + ex.StackTrace);
+                m_objLogFile.Error(Strings.StringLookup.Get(14834) + ex.Message);
+                m_objLogFile.Error(Strings.StringLookup.Get(8186) + ex.StackTrace);
             }
         }
         /// <summary>
@@ -293,8 +293,8 @@ namespace NSFMergeApplication
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(14908) + ex.Message);
-                m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(8186) + ex.StackTrace);
+                m_objLogFile.Error(Strings.StringLookup.Get(14908) + ex.Message);
+                m_objLogFile.Error(Strings.StringLookup.Get(8186) + ex.StackTrace);
 
             }
         }
@@ -353,8 +353,8 @@ namespace NSFMergeApplication
                 // the finally block.
                 if (!File.Exists(m_strDstNSFPath))
                 {
-                    strmwrErrorfile.WriteLine(m_strnsfFileName + Strings.StringLookup.epFgFqoyE(14994) + Path.GetFileName(m_strnsfFileName) + Strings.StringLookup.epFgFqoyE(15070));
-                    Util.ShowAlert(Strings.StringLookup.epFgFqoyE(8708), Strings.StringLookup.epFgFqoyE(3922), Strings.StringLookup.epFgFqoyE(15162), Choice.OK, IconType.Error);
+                    strmwrErrorfile.WriteLine(m_strnsfFileName + Strings.StringLookup.Get(14994) + Path.GetFileName(m_strnsfFileName) + Strings.StringLookup.Get(15070));
+                    Util.ShowAlert(Strings.StringLookup.Get(8708), Strings.StringLookup.Get(3922), Strings.StringLookup.Get(15162), Choice.OK, IconType.Error);
                     return;
                 }
                 m_IsComplete = true;
@@ -362,8 +362,8 @@ namespace NSFMergeApplication
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(15250) + ex.Message);
-                m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(8186) + ex.StackTrace);
+                m_objLogFile.Error(Strings.StringLookup.Get(15250) + ex.Message);
+                m_objLogFile.Error(Strings.StringLookup.Get(8186) + ex.StackTrace);
             }
             finally
             {
@@ -391,7 +391,7 @@ namespace NSFMergeApplication
                 {
                     cnt++;
                     updatedname = p_Fname;
-                    updatedname = updatedname + Strings.StringLookup.epFgFqoyE(15318) + cnt;
+                    updatedname = updatedname + Strings.StringLookup.Get(15318) + cnt;
                 }
 
                 if (!FileNameList.Contains(updatedname))
@@ -404,8 +404,8 @@ namespace NSFMergeApplication
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(15324) + ex.Message);
-                m_objLogFile.Error(Strings.StringLookup.epFgFqoyE(8186) + ex.StackTrace);
+                m_objLogFile.Error(Strings.StringLookup.Get(15324) + ex.Message);
+                m_objLogFile.Error(Strings.StringLookup.Get(8186) + ex.StackTrace);
             }
         }
         #endregion

@@ -12,13 +12,5 @@ namespace Strings
         {
             return p_iId.ToString();
         }
-
-        /// <summary>
-        /// The same lookup under the name NSFMerge.4.cs calls.
-        /// </summary>
-        internal static string epFgFqoyE(int p_iId)
-        {
-            return Get(p_iId);
-        }
     }
 }
