@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using NSFMergeApplication.Properties;
 
 namespace NSFMergeApplication
@@ -16,7 +15,6 @@ namespace NSFMergeApplication
         /// <summary>
         /// Initializes all components of form.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();

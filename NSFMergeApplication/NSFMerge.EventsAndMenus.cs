@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
-using System.Runtime.CompilerServices;
 
 using PrinoVex.Gadgets;
 using SysFramework.Tools;
@@ -27,7 +26,6 @@ namespace NSFMergeApplication
         /// </summary>
         public delegate void DelAddRootTVW(string RootFol, int cnt);
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Obj_NsfWriter_eChangeRoot(string RootFol, int cnt)
         {
             try
@@ -58,7 +56,6 @@ namespace NSFMergeApplication
 
         public delegate void DelReplicatedFile(int cnt);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetImageIndex(string p_strFolderName, bool IsSystemFolder)
         {
             // Non-system folders, and system folder names not listed below, use image 1.
@@ -139,7 +136,6 @@ namespace NSFMergeApplication
 
         #region reused method
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool NodeExists(TreeNode p_node, string p_strFolderName)
         {
             bool IsFound = false;
@@ -175,7 +171,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region get [num] from root folder                                                                                                      
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string getName(string name)
         {
             try
@@ -196,7 +191,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region Method To Update Ainvalue Of Merge File
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Obj_NsfWriter_eUpdateItemCnt(int p_index, string p_FileName, int p_Dup, int p_ItemCnt, string p_FileStatus)
         {
             try
@@ -242,7 +236,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region Method For Initialization of Datagrid
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Obj_NsfWriter_eInitGrid(int index, string FileName, int Dup, int ItemCnt, string FileStatus)
         {
             try
@@ -279,12 +272,10 @@ namespace NSFMergeApplication
 
         #region Method To Register Events Of Reader , Invoke From Form1_load
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ObjReadNSF_eFolderFound(Folder p_objFolder)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void RegisterCommonCntrlEvents(IReader2 p_IReaderObj)
         {
             try
@@ -328,7 +319,6 @@ namespace NSFMergeApplication
 
         #region Read And Write Events Of Reader 2
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int p_IReaderObj_eGetFolder(object p_obj)
         {
 
@@ -428,7 +418,6 @@ namespace NSFMergeApplication
         public delegate void ProgrssChange(int value);
         public delegate void AddProgress(int value);
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void RaiseProgressChangeEvent(int p_count)
         {
             try
@@ -449,12 +438,10 @@ namespace NSFMergeApplication
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void p_IReaderObj_eGetFolder(Folder p_obj)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void FindMAXFileSize(ref string P_strMaxFileName, ref ArrayList p_Arr_lstSrcNsf)
         {
             FileInfo fl = null;
@@ -483,7 +470,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region Mailbox Event
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void p_IReaderObj_eGetMailbox(object p_obj)
         {
         }
@@ -491,33 +477,27 @@ namespace NSFMergeApplication
 
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void p_IReaderObj_eGetMail(object p_obj)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void p_IReaderObj_eventCalendarFound(object p_obj)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void p_IReaderObj_eventContactFound(object p_obj)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void p_IReaderObj_eventNoteFound(object p_obj)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void p_IReaderObj_eventTaskFound(object p_obj)
         {
         }
 
         #region Merge Radio Button
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void MergeRbtn_CheckedChanged(object sender, EventArgs e)
         {
             btnMergeNSF.Text = Resources.String_RadBtnMerge;
@@ -525,7 +505,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region Close merge Nsf they cal also for close button
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_closeMerge_Click(object sender, EventArgs e)
         {
             try
@@ -545,7 +524,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region AboutUs
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void mnuAbout_Click(object sender, EventArgs e)
         {
             SysUtil.ShowAboutUs(Resources.String_ApplicationName, Resources.String_AboutUsCurrentVersion, Resources.String_AboutUsString, 2015);
@@ -553,7 +531,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region Need Help
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void mnuContents_Click(object sender, EventArgs e)
         {
             Process.Start(Resources.String_HelpPath, Resources.String_NeedHelpProductRemoViewEmail);
@@ -561,7 +538,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region Buy Product
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void buyOnlineToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Process.Start(Resources.String_HelpPath, Resources.String_BuyProductNsfMerge);
@@ -569,7 +545,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region Product Support
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void supportToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Process.Start(Resources.String_HelpPath, Resources.String_SupportToProductNsfMerge);
@@ -577,7 +552,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region Website
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void visitWebsiteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Process.Start(Resources.String_HelpPath, Resources.String_QuarenorHomePage);
@@ -585,7 +559,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region Check PreRequiiate
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ShowPreRequisite(bool Check)
         {
             try
@@ -612,7 +585,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region check Prerequisite
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void prerequisiteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
@@ -630,7 +602,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region Update Username
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void displayNameToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FrmUserName f = new FrmUserName();
@@ -645,7 +616,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region Close Form
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void mnuExit_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -653,7 +623,6 @@ namespace NSFMergeApplication
         #endregion
 
         #region Nsf merge Form Closing
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void NSFMerge_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Answering No cancels the close and keeps every writer open.
@@ -691,13 +660,11 @@ namespace NSFMergeApplication
         #endregion
 
         #region TreeView After Selected Nodes
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void tvwMergeNSF_AfterSelect(object sender, TreeViewEventArgs e)
         {          
         }
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_closeMerge_Click_1(object sender, EventArgs e)
         {
             // DoEvents processes pending UI messages before the close begins.
@@ -705,7 +672,6 @@ namespace NSFMergeApplication
             this.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgv_NSFMerge_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
 

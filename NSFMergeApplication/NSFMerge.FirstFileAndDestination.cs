@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
 using Domino;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Resources;
 using log4net;
@@ -24,7 +23,6 @@ namespace NSFMergeApplication
         /// This function is used to read the first file and show the number of entries of its folders in the grid.
         /// </summary>
         /// <param name="m_strDstNSFPath"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReadFirstFile(string m_strDstNSFPath)
         {
             NotesDatabase objDB = null;
@@ -235,7 +233,6 @@ namespace NSFMergeApplication
         /// <summary>
         /// This function is used to init the grid for first file
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void initgridForFstFile()
         {
             try
@@ -260,7 +257,6 @@ namespace NSFMergeApplication
         /// <summary>
         /// This function is used to update the grid for first file
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateGridViewForfstFile(int p_limit, int p_count, int cnt, int p_FolCount, string p_strDstNSFPath, int p_dup, string p_status)
         {
             try
@@ -305,7 +301,6 @@ namespace NSFMergeApplication
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void bgworker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
@@ -377,7 +372,6 @@ namespace NSFMergeApplication
         /// This function is used to add a file name to the list, numbered so that it is unique.
         /// </summary>
         /// <param name="p_Fname"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void IsFileNameExist(string p_Fname)
         {
             try

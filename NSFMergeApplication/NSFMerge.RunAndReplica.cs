@@ -10,7 +10,6 @@ namespace NSFMergeApplication
 {
     public partial class NSFMerge : Form
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string CheckIsExist(string path)
         {
             // Suffixes always go on the original name, so they do not pile up: "C:\out\NSFMerge"
@@ -27,19 +26,16 @@ namespace NSFMergeApplication
             return path;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InitilizeGrid(int index)
         {
             
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void initGridStatus(int index, string p_strNSFName, int p_idup, int p_iItemCnt, string status)
         {
             
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Browsebtn_Click(object sender, EventArgs e)
         {
             try
@@ -67,7 +63,6 @@ namespace NSFMergeApplication
         /// <summary>
         /// Create Replica of source NSF
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool CreateReplica(string p_NSFFileName, string p_NSFPath, int ProcessBarlimit)
         {
             // Builds the destination from the source database used as a template, under the given
@@ -167,7 +162,6 @@ namespace NSFMergeApplication
         /// </summary>
         /// <param name="p_strDstNSFPath"></param>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string ISValideFilePath(string p_strDstNSFPath)
         {
             try
@@ -199,7 +193,6 @@ namespace NSFMergeApplication
         /// Check Memory for Free Size of a drive
         /// </summary>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool CheckMemory()
         {
             long totalSizeOfSelectedNSF = 0;
@@ -251,7 +244,6 @@ namespace NSFMergeApplication
             return isSpaceAvailable;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnMergeNSF_Click(object sender, EventArgs e)
         {
             m_strDstNSFPath = txtDestNSFPath.Text;
@@ -521,7 +513,6 @@ namespace NSFMergeApplication
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void NSFMerge_eReplicaPbrChange(int p_cnt)
         {
             try
@@ -552,7 +543,6 @@ namespace NSFMergeApplication
         /// Runs on its own thread and reports replica progress by checking the destination file
         /// size every five seconds.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void checkReplicaFilesize()
         {
             try
@@ -647,7 +637,6 @@ namespace NSFMergeApplication
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InvokePbr(int p_cnt)
         {
             try
@@ -664,7 +653,6 @@ namespace NSFMergeApplication
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void bgworker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             // Runs on the UI thread once the worker finishes. In a plain merge it reads the base
@@ -731,18 +719,15 @@ namespace NSFMergeApplication
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void objbgworker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void objbgworker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
             Application.DoEvents();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void bgworker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
         }

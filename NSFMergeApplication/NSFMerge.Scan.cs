@@ -29,7 +29,6 @@ namespace NSFMergeApplication
         /// COM objects. Exceptions are logged and never rethrown, so a failed file does not stop
         /// the rest.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Scan()
         {
             try
@@ -337,7 +336,6 @@ namespace NSFMergeApplication
         /// Cnt, placed between the SpaceAndFirstBracket and LastBracket strings. Calendar folders
         /// are skipped entirely.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void m_ObjNsfWriter_eTVW_FolderFound(string[] RootFolder, int Cnt, bool IsSystemFolder)
         {
             try
@@ -490,7 +488,6 @@ namespace NSFMergeApplication
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void m_ObjNsfWriter_eGetFolder(string[] p_RootFolder, int p_Cnt, bool p_IsSystemFolder)
         {
             try
@@ -511,7 +508,6 @@ namespace NSFMergeApplication
         /// Adds one branch per source file under the root node, using image 14 like a failed joined
         /// file. cnt is not used.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void m_ObjNsfWriter_eTVW_RootFolderFound(string RootFol, int cnt)
         {
             try
@@ -542,7 +538,6 @@ namespace NSFMergeApplication
         /// Worker body for one file. Scan's boolean result decides success. An exception from the
         /// reader counts the same as a false result.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void objbgworker_DoWork(object sender, DoWorkEventArgs e)
         {
             Boolean IsMerged =false;
@@ -608,7 +603,6 @@ namespace NSFMergeApplication
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void NSFMerge_eUpdateprogressEachFile(int value)
         {
             try
@@ -636,7 +630,6 @@ namespace NSFMergeApplication
         /// Adds value to the total bar. For the first file only half is added: 100 becomes 50. For
         /// later files the sum is capped at 100: a bar at 80 plus 30 becomes 100.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void NSFMerge_eUpdateprogress(int value)
         {
          
@@ -661,7 +654,6 @@ namespace NSFMergeApplication
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void AddRootTVW(string RootFol, int cnt)
         {
 

@@ -217,7 +217,6 @@ namespace NSFMergeApplication
         /// This function reads the lotus notes path from the configuration
         /// and, when it has not been done before, calls a function to register lotus
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void registerOtherDLL()
         {
             try

@@ -187,11 +187,6 @@ namespace NSFMergeApplication
         public Label lblCurrNSFStatus;
         public Label lblTotalStatus;
 
-        /// <summary>
-        /// Blocks inlining, so Dispose always runs as its own stack frame and appears under its own
-        /// name in stack traces and log output.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // disposing is false when this runs from the finalizer, where other managed objects
