@@ -855,7 +855,7 @@ namespace NSFMergeApplication
             this.Removebtn.Text = Strings.StringLookup.Get(1874);
 
             this.Removebtn.UseVisualStyleBackColor = false;
-            this.Removebtn.Click += new System.EventHandler(this.button6_Click);
+            this.Removebtn.Click += new System.EventHandler(this.Removebtn_Click);
             // 
             // groupBox2
             // 
@@ -936,7 +936,7 @@ namespace NSFMergeApplication
             this.Cancelbtn.TabIndex = 11;
             this.Cancelbtn.Text = Strings.StringLookup.Get(3554);
             this.Cancelbtn.UseVisualStyleBackColor = false;
-            this.Cancelbtn.Click += new System.EventHandler(this.btnCance_Click);
+            this.Cancelbtn.Click += new System.EventHandler(this.Cancelbtn_Click);
             // 
             // btnMergeNSF
             // 
@@ -1255,7 +1255,7 @@ namespace NSFMergeApplication
 
             this.btn_closeMerge.UseVisualStyleBackColor = false;
             this.btn_closeMerge.Visible = false;
-            this.btn_closeMerge.Click += new System.EventHandler(this.btnCance_Click);
+            this.btn_closeMerge.Click += new System.EventHandler(this.Cancelbtn_Click);
             // 
             // panel7
             // 

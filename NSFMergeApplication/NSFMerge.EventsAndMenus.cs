@@ -346,13 +346,13 @@ namespace NSFMergeApplication
 
                 if (m_ObjNsfWriter != null)
                 {
-                    String p_newFlPath = "";
-                    p_newFlPath = objFolder.m_folderPath;
+                    String strNewFolderPath = "";
+                    strNewFolderPath = objFolder.m_folderPath;
                     // The folder path is cut after 7 characters plus the mailbox name. With a
                     // mailbox name of length 3, the first 10 characters are dropped. A path
                     // shorter than that throws and is logged below.
-                    int p_index = objFolder.m_strMailboxName.Length;
-                    p_newFlPath = p_newFlPath.Substring(7 + p_index);
+                    int iMailboxNameLength = objFolder.m_strMailboxName.Length;
+                    strNewFolderPath = strNewFolderPath.Substring(7 + iMailboxNameLength);
                     // Progress grows from the bar's current value and is reported as at most 100.
                     progress = progress + iStep;
                     if (progress < 100)
@@ -381,7 +381,7 @@ namespace NSFMergeApplication
                         // Several arguments are passed by ref, including the duplicate list and
                         // the two writers. The writer can update them, and those changes persist
                         // across folders.
-                        m_ObjNsfWriter.WriteMailTODest(ref Ierror, m_strnwNSFUsername, m_strDstNSFPath, this.m_strSrcNSfPath, p_newFlPath, objFolder.m_isSystemFolder, objFolder.m_strFolderName, m_strSrcNSfPath, chkRemoveDup.Checked, ref m_ArrDuplicateList, mode, m_bIsDemoVer, ref strmwrFile, ref m_FolderNamesWriter, objFolder, m_UpdatedName);
+                        m_ObjNsfWriter.WriteMailTODest(ref Ierror, m_strnwNSFUsername, m_strDstNSFPath, this.m_strSrcNSfPath, strNewFolderPath, objFolder.m_isSystemFolder, objFolder.m_strFolderName, m_strSrcNSfPath, chkRemoveDup.Checked, ref m_ArrDuplicateList, mode, m_bIsDemoVer, ref strmwrFile, ref m_FolderNamesWriter, objFolder, m_UpdatedName);
                     }
                     m_objLogFile.Debug("Write Folder Completed....");
                 }
@@ -565,8 +565,8 @@ namespace NSFMergeApplication
             {
                 // The check runs only when the value is exactly "True"; "true" or a missing key
                 // skips it.
-                string bIsfristTime = System.Configuration.ConfigurationManager.AppSettings["Preqr"];
-                if (bIsfristTime == "True") //Check For PreRequisite Only First time
+                string strIsFirstTime = System.Configuration.ConfigurationManager.AppSettings["Preqr"];
+                if (strIsFirstTime == "True") //Check For PreRequisite Only First time
                 {
                     Util.CheckPrerequisite(new Requisite() { AccessToFileSystem = true, LotusNotes = true, NLSXBE = true }, false);
                     // The flag is written back to the exe config so later starts skip the check.

@@ -22,8 +22,8 @@ namespace NSFMergeApplication
         /// <summary>
         /// This function is used to read the first file and show the number of entries of its folders in the grid.
         /// </summary>
-        /// <param name="m_strDstNSFPath"></param>
-        public void ReadFirstFile(string m_strDstNSFPath)
+        /// <param name="p_strNSFPath"></param>
+        public void ReadFirstFile(string p_strNSFPath)
         {
             NotesDatabase objDB = null;
             int nCount = 0;
@@ -33,7 +33,7 @@ namespace NSFMergeApplication
             {
                 ArrayList folderlist = new ArrayList();
                 TORTEZA.NSFReader.NSFReader objNSF = new TORTEZA.NSFReader.NSFReader();
-                objDB = m_objLotusNotesSession.GetDatabase("", m_strDstNSFPath, false);
+                objDB = m_objLotusNotesSession.GetDatabase("", p_strNSFPath, false);
                 object[] ObjectCollection = null;
 
                 if (objDB != null)
@@ -117,7 +117,7 @@ namespace NSFMergeApplication
                 // at most 12 and never divides by zero. For example, 13 names give a step of 7.
                 foldercount = 100 / foldercount;
                 int disp_fldercount = 0;
-                string p_name = Path.GetFileName(m_strDstNSFPath);
+                string p_name = Path.GetFileName(p_strNSFPath);
                 Application.DoEvents();
                 folderlist.Remove(Strings.StringLookup.Get(14134));
                 folderlist.Remove(Strings.StringLookup.Get(14150));

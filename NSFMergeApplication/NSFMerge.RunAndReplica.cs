@@ -407,7 +407,7 @@ namespace NSFMergeApplication
 
                         // Progress from checkReplicaFilesize reaches NSFMerge_eReplicaPbrChange
                         // through this delegate by way of InvokePbr.
-                        deleteReplicatedFile += new DelReplicatedFile(NSFMerge_eReplicaPbrChange);
+                        ReplicaProgressHandler += new DelReplicatedFile(NSFMerge_eReplicaPbrChange);
                         bgworker = new System.ComponentModel.BackgroundWorker();
                         bgworker.DoWork += new System.ComponentModel.DoWorkEventHandler(bgworker_DoWork);
                         bgworker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(bgworker_ProgressChanged);
@@ -644,7 +644,7 @@ namespace NSFMergeApplication
                 // Called from the size-checking thread. Control.Invoke runs the handler on the UI
                 // thread and blocks until it returns. Any failure, such as a disposed form or no
                 // attached handler, is only logged, and that update is dropped.
-                this.Invoke(new DelReplicatedFile(deleteReplicatedFile.Invoke), new object[] { p_cnt });
+                this.Invoke(new DelReplicatedFile(ReplicaProgressHandler.Invoke), new object[] { p_cnt });
             }
             catch (Exception ex)
             {

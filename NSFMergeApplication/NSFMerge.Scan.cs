@@ -421,7 +421,7 @@ namespace NSFMergeApplication
                     // exactly one child per processed file, added in order. That is why Scan adds
                     // a branch for a failed joined file. A mismatch throws and is only logged.
                     int k = m_fileindex - 1;
-                    TreeNode tnees = tvwMergeNSF.Nodes[0].Nodes[k];
+                    TreeNode objParentNode = tvwMergeNSF.Nodes[0].Nodes[k];
                     int l = 0;
                     // l tracks the depth of strdata in RootFolder. Depth RootFolder.Length - 1 is
                     // the folder itself, and only that level carries the count.
@@ -432,23 +432,23 @@ namespace NSFMergeApplication
                             TreeNode tNode = new TreeNode(strdata);
                             tNode.Text = strdata;
                             //Add a node under the root node.
-                            if (NodeExists(tnees, strdata))
+                            if (NodeExists(objParentNode, strdata))
                             {
-                                for (int u = 0; u < tnees.Nodes.Count; u++)
+                                for (int u = 0; u < objParentNode.Nodes.Count; u++)
                                 {
                                     // Existing nodes are matched by getName of their text, not by
                                     // the raw text. Their displayed text can already carry a count
                                     // or suffix.
-                                    if (getName(tnees.Nodes[u].Text) == strdata)
+                                    if (getName(objParentNode.Nodes[u].Text) == strdata)
                                     {
                                         if (l == RootFolder.Length - 1)
                                         {
                                             // When the last segment already exists, the new count
                                             // is appended to the existing text rather than
                                             // replacing it.
-                                            tnees.Nodes[u].Text = tnees.Nodes[u].Text + CommonStrings.SpaceAndFirstBracket + Cnt + CommonStrings.LastBracket;
+                                            objParentNode.Nodes[u].Text = objParentNode.Nodes[u].Text + CommonStrings.SpaceAndFirstBracket + Cnt + CommonStrings.LastBracket;
                                         }
-                                        tnees = tnees.Nodes[u];
+                                        objParentNode = objParentNode.Nodes[u];
                                         break;
                                     }
                                 }
@@ -462,11 +462,11 @@ namespace NSFMergeApplication
 
                                 objSubNode.ImageIndex = GetImageIndex(strdata, IsSystemFolder);
                                 objSubNode.SelectedImageIndex = objSubNode.ImageIndex;
-                                int NodeIndex = tnees.Nodes.Add(objSubNode);
+                                int NodeIndex = objParentNode.Nodes.Add(objSubNode);
                                 // Re-reads the node from the collection at the returned index and
                                 // descends into it for the next segment.
-                                objSubNode = tnees.Nodes[NodeIndex];
-                                tnees = objSubNode;
+                                objSubNode = objParentNode.Nodes[NodeIndex];
+                                objParentNode = objSubNode;
                             }
                         }
                         catch (Exception objException)

@@ -27,7 +27,7 @@ namespace NSFMergeApplication
         #region NSF Reader
         private ProgrssChange ProgressHandler;
         private ProgrssChange EachFileProgressHandler;
-        private DelReplicatedFile deleteReplicatedFile;
+        private DelReplicatedFile ReplicaProgressHandler;
 
         /// <summary>
         /// Synchronized accessors lock on this form instance, so handlers added or removed from
@@ -50,9 +50,9 @@ namespace NSFMergeApplication
         public event DelReplicatedFile eReplicaPbrChange
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { deleteReplicatedFile += value; }
+            add { ReplicaProgressHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { deleteReplicatedFile -= value; }
+            remove { ReplicaProgressHandler -= value; }
         }
         string m_strDstNSFPath = string.Empty;
         string Ierror = "Error";
@@ -499,14 +499,14 @@ namespace NSFMergeApplication
         /// <summary>
         /// Close the Current Application.
         /// </summary>
-        private void btnCance_Click(object sender, EventArgs e)
+        private void Cancelbtn_Click(object sender, EventArgs e)
         {
             this.Close();
         }
         /// <summary>
         /// Remove files form the list.
         /// </summary>
-        private void button6_Click(object sender, EventArgs e)
+        private void Removebtn_Click(object sender, EventArgs e)
         {
             // Only a warning is shown. With nothing selected, the removal loop below does nothing
             // and the button states are still recalculated.
@@ -637,8 +637,8 @@ namespace NSFMergeApplication
             // pattern extension has three characters it also matches longer extensions that start
             // with nsf. An unreadable subfolder throws here, outside the per-file try, so no file
             // from the folder is added.
-            string[] Folder = Directory.GetFiles(P_strFolderPath, "*.nsf", SearchOption.AllDirectories);
-            foreach (string strFile in Folder)
+            string[] Files = Directory.GetFiles(P_strFolderPath, "*.nsf", SearchOption.AllDirectories);
+            foreach (string strFile in Files)
             {
                 try
                 {
