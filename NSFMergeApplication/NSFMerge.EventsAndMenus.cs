@@ -282,8 +282,6 @@ namespace NSFMergeApplication
             {
                 if (null != p_IReaderObj)
                 {
-                    Folder folder = new Folder();
-
                     // Each handler is removed before it is added, so calling this again on the
                     // same reader does not attach a second copy. Removing a handler that is not
                     // attached has no effect.
@@ -346,8 +344,7 @@ namespace NSFMergeApplication
 
                 if (m_ObjNsfWriter != null)
                 {
-                    String strNewFolderPath = "";
-                    strNewFolderPath = objFolder.m_folderPath;
+                    String strNewFolderPath = objFolder.m_folderPath;
                     // The folder path is cut after 7 characters plus the mailbox name. With a
                     // mailbox name of length 3, the first 10 characters are dropped. A path
                     // shorter than that throws and is logged below.

@@ -32,7 +32,6 @@ namespace NSFMergeApplication
             try
             {
                 ArrayList folderlist = new ArrayList();
-                TORTEZA.NSFReader.NSFReader objNSF = new TORTEZA.NSFReader.NSFReader();
                 objDB = m_objLotusNotesSession.GetDatabase("", p_strNSFPath, false);
                 object[] ObjectCollection = null;
 
@@ -384,8 +383,7 @@ namespace NSFMergeApplication
                 while (FileNameList.Contains(updatedname))
                 {
                     cnt++;
-                    updatedname = p_Fname;
-                    updatedname = updatedname + Strings.StringLookup.Get(15318) + cnt;
+                    updatedname = p_Fname + Strings.StringLookup.Get(15318) + cnt;
                 }
 
                 if (!FileNameList.Contains(updatedname))

@@ -19,9 +19,7 @@ namespace NSFMergeApplication
             string Original = path;
             while (Directory.Exists(path))
             {
-                string strInital = Original;
-                int n = i++;
-                path = strInital + "_" + n.ToString() + "\\";
+                path = Original + "_" + i++ + "\\";
             }
             return path;
         }
@@ -207,7 +205,7 @@ namespace NSFMergeApplication
                     {
                         try
                         {
-                            FileInfo fileinfo = new FileInfo(item.Text.ToString());
+                            FileInfo fileinfo = new FileInfo(item.Text);
                             long nFileLength = fileinfo.Length;
                             totalSizeOfSelectedNSF = totalSizeOfSelectedNSF + nFileLength;
                         }
@@ -298,7 +296,7 @@ namespace NSFMergeApplication
                             try
                             {
                                 if (!string.IsNullOrEmpty(item.Text))
-                                    m_ArrListSelectedNSFFiles.Add(item.Text.ToString());
+                                    m_ArrListSelectedNSFFiles.Add(item.Text);
                             }
                             catch (Exception ex)
                             {

@@ -45,8 +45,6 @@ namespace NSFMergeApplication
                 // empty selection throws here and is caught by the outer catch.
                 obj_param.m_strSourcePath = m_ArrListSelectedNSFFiles[0].ToString();
                 obj_param.m_strDestinationPath = m_strDstNSFPath;
-                FilterOption objFilterOption = new FilterOption();
-                objFilterOption.bIsEncryption = false;
                 m_objGetParams = new ScanParams(ScanType.Complete, 1, Mode.Normal, null);
                 m_objGetParams.m_objScanType = ScanType.Complete;
                 m_ObjNsfWriter = new MergeNSFWriter();
@@ -429,8 +427,6 @@ namespace NSFMergeApplication
                     {
                         try
                         {
-                            TreeNode tNode = new TreeNode(strdata);
-                            tNode.Text = strdata;
                             //Add a node under the root node.
                             if (NodeExists(objParentNode, strdata))
                             {
@@ -492,8 +488,7 @@ namespace NSFMergeApplication
         {
             try
             {
-                Object[] parameter;
-                parameter = new object[] { p_RootFolder, p_Cnt, p_IsSystemFolder };
+                Object[] parameter = new object[] { p_RootFolder, p_Cnt, p_IsSystemFolder };
                 Invoke(new DelAddFolder(this.m_ObjNsfWriter_eTVW_FolderFound), parameter);
             }
             catch (Exception objException)
@@ -611,8 +606,7 @@ namespace NSFMergeApplication
                 if (value < 0)
                     value = 0;
                 
-                int iVal = value;
-                if (iVal >= 100)
+                if (value >= 100)
                 {
                     pbrCurrNSFStatus.Value = 100;
                 }

@@ -114,20 +114,20 @@ namespace NSFMergeApplication
                     File.Copy(Path.Combine(strCurrentAssemblyLoc, "notes.ini"), Path.Combine(p_LotusNotesPath.ToString(), "notes.ini"), true);
 
 
-                m_objLogFile.Info("RegisterLNCOM. CurrentAssembly path : " + strCurrentAssemblyLoc.ToString());
+                m_objLogFile.Info("RegisterLNCOM. CurrentAssembly path : " + strCurrentAssemblyLoc);
                 m_objLogFile.Info("RegisterLNCOM. Lotus Notes Path from Regstry:" + p_LotusNotesPath.ToString());
 
                 if (File.Exists(Path.Combine(strCurrentAssemblyLoc, "nlsxbe.dll")))
                     File.Copy(Path.Combine(strCurrentAssemblyLoc, "nlsxbe.dll"), Path.Combine(p_LotusNotesPath.ToString(), "nlsxbe.dll"), true);
 
 
-                m_objLogFile.Info("RegisterLNCOM. CurrentAssembly path : " + strCurrentAssemblyLoc.ToString());
+                m_objLogFile.Info("RegisterLNCOM. CurrentAssembly path : " + strCurrentAssemblyLoc);
                 m_objLogFile.Info("RegisterLNCOM. Lotus Notes Path from Regstry:" + p_LotusNotesPath.ToString());
 
                 if (File.Exists(Path.Combine(strCurrentAssemblyLoc, "nspack.dll")))
                     File.Copy(Path.Combine(strCurrentAssemblyLoc, "nspack.dll"), Path.Combine(p_LotusNotesPath.ToString(), "nspack.dll"), true);
 
-                m_objLogFile.Info("RegisterLNCOM. CurrentAssembly path : " + strCurrentAssemblyLoc.ToString());
+                m_objLogFile.Info("RegisterLNCOM. CurrentAssembly path : " + strCurrentAssemblyLoc);
                 m_objLogFile.Info("RegisterLNCOM. Lotus Notes Path from Regstry:" + p_LotusNotesPath.ToString());
 
                 // The lndxl.dll copy has its own catch, so a failed copy is logged and
@@ -136,10 +136,10 @@ namespace NSFMergeApplication
                 try
                 {
 
-                    if (File.Exists(Path.Combine(strCurrentAssemblyLoc.ToString(), "lndxl.dll")))
+                    if (File.Exists(Path.Combine(strCurrentAssemblyLoc, "lndxl.dll")))
                         File.Copy(Path.Combine(strCurrentAssemblyLoc, "lndxl.dll"), Path.Combine(p_LotusNotesPath.ToString(), "lndxl.dll"), true);
 
-                    m_objLogFile.Info("RegisterLNCOM. CurrentAssembly path : " + strCurrentAssemblyLoc.ToString());
+                    m_objLogFile.Info("RegisterLNCOM. CurrentAssembly path : " + strCurrentAssemblyLoc);
                     m_objLogFile.Info("RegisterLNCOM. Lotus Notes Path from Regstry:" + p_LotusNotesPath.ToString());
                 }
                 catch (Exception objException)
@@ -182,7 +182,7 @@ namespace NSFMergeApplication
                 // Path.Combine returns dllName unchanged when it is an absolute path, as it is
                 // from RegisterLNCOM. A relative name is resolved against the startup folder.
                 string dllPath = Path.Combine(System.Windows.Forms.Application.StartupPath, dllName);
-                m_objLogFile.Info("RegisterCOMdll. Called for :" + dllName.ToString());
+                m_objLogFile.Info("RegisterCOMdll. Called for :" + dllName);
 
                 string regsvr32Executable = "regsvr32.exe";
                 // /s suppresses regsvr32 dialogs. The quotes keep a path with spaces as one
@@ -596,16 +596,16 @@ namespace NSFMergeApplication
                if (openNSFFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     string[] FileName = openNSFFileDialog.FileNames;
-                    foreach (object singlefile in FileName)
+                    foreach (string singlefile in FileName)
                     {
                         try
                         {
                             // FindItemWithText matches items whose text starts with the given
                             // path, so a path is skipped when it is a prefix of one already
                             // listed.
-                            if (singlefile.ToString() != "")
-                                if (lstVW_NSF.FindItemWithText(singlefile.ToString()) == null)
-                                    lstVW_NSF.Items.Add(singlefile.ToString());
+                            if (singlefile != "")
+                                if (lstVW_NSF.FindItemWithText(singlefile) == null)
+                                    lstVW_NSF.Items.Add(singlefile);
                         }
                         catch (Exception ex)
                         {

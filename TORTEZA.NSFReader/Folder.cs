@@ -60,9 +60,5 @@ namespace TORTEZA.Reader
     /// </summary>
     public class FilterOption
     {
-        /// <summary>
-        /// True to read encrypted items.
-        /// </summary>
-        public bool bIsEncryption;
     }
 }

@@ -36,13 +36,6 @@ namespace TORTEZA.NSFReader
 
         #region Constructors
         /// <summary>
-        /// A reader without a source.
-        /// </summary>
-        public NSFReader()
-        {
-        }
-
-        /// <summary>
         /// A reader of the database at p_objParam.m_strSourcePath.
         /// </summary>
         public NSFReader(CreateParam p_objParam)

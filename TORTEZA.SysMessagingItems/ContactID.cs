@@ -58,12 +58,9 @@ namespace TORTEZA.SysMessagingItems
         /// <returns>Unique ID of the given item.</returns>
         public string GetUniqueID()
         {
-            string sUniqueID = string.Empty;
-
             // The result is the folder key plus "_" plus the contact ID, the same form
             // GetContactIDObject splits apart again.
-            sUniqueID = m_objFolderID.GetUniqueFolderID() + "_" + strContactID;
-            return sUniqueID;
+            return m_objFolderID.GetUniqueFolderID() + "_" + strContactID;
         }
 
         /// <summary>
