@@ -258,8 +258,8 @@ namespace NSFMergeApplication
                 this.dgv_NSFMerge.Rows[rowcnt].Cells[4].Value = "Writing";
                 Application.DoEvents();
                 // This switches to the second tab so the progress grid is visible while writing.
-                tabMergeNSF.SelectTab(1);
-                tabMergeNSF.TabPages[1].Show();
+                tabMergeNSF.SelectTab(tpMergeNSF);
+                tpMergeNSF.Show();
                 Application.DoEvents();
             }
             catch (Exception ex)

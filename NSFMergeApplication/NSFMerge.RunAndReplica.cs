@@ -275,8 +275,8 @@ namespace NSFMergeApplication
                     Util.ShowAlert("Prinovex", Control.DefaultFont.Name, "File Path Length is of More than 235 Charcter", Choice.OKOption, IconType.Warning);
                 }
                 m_tab_Click = 1;
-                tabMergeNSF.SelectTab(1);
-                tabMergeNSF.TabPages[1].Show();
+                tabMergeNSF.SelectTab(tpMergeNSF);
+                tpMergeNSF.Show();
                 string nsfFileName = "";
                 Addbtn.Enabled = false;
                 Removebtn.Enabled = false;
@@ -463,8 +463,8 @@ namespace NSFMergeApplication
                         groupBox2.Enabled = true;
                         Directory.Delete(m_strDstNSFPath);
                         m_tab_Click = 0;
-                        tabMergeNSF.SelectTab(0);
-                        tabMergeNSF.TabPages[0].Show();
+                        tabMergeNSF.SelectTab(tpAddNSF);
+                        tpAddNSF.Show();
                         Util.ShowAlert("Prinovex", Control.DefaultFont.Name, "Please Select atleast Two NSF files before proceeding with the Merge or Join", Choice.OKOption, IconType.Warning);
                     }
                 }
