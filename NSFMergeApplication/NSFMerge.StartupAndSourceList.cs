@@ -459,7 +459,7 @@ namespace NSFMergeApplication
                 if (!requisite.LotusNotes)
                 {
                     // A missing Notes installation is only logged, and loading continues.
-                    m_objLogFile.Debug("lotus Notes installed path not found 但");
+                    m_objLogFile.Debug("lotus Notes installed path not found");
                 }
 
                 if (strIsFullVErsion == "FULL" || strIsFullVErsion == "1")
